@@ -11,6 +11,8 @@ namespace Norritix.Mobile.Wpf.Mvvm
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
+        private readonly Dispatcher dispatcher = Dispatcher.CurrentDispatcher;
+
         /// <summary>
         /// The caller's property name fills propertyName when omitted.
         /// </summary>
@@ -27,13 +29,13 @@ namespace Norritix.Mobile.Wpf.Mvvm
                 if (changed != null)
                 {
                     var args = new PropertyChangedEventArgs(propertyName);
-                    if (Thread.CurrentThread == Dispatcher.CurrentDispatcher.Thread)
+                    if (Thread.CurrentThread == dispatcher.Thread)
                     {
                         changed(this, args);
                     }
                     else
                     {
-                        Dispatcher.CurrentDispatcher.BeginInvoke(new Action(() => changed(this, args)));
+                        dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => changed(this, args)));
                     }
                 }
             }

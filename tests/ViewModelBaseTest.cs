@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Threading;
 using Norritix.Mobile.Wpf.Mvvm;
 using Xunit;
 
@@ -15,11 +17,18 @@ public class ViewModelBaseTest
     {
         var person = new Person { Name = "Ada" };
         var told = new List<string>();
-        person.PropertyChanged += (s, e) => told.Add(e.PropertyName + "=" + person.Name);
+        Thread toldOn = null;
+        person.PropertyChanged += (s, e) => { told.Add(e.PropertyName + "=" + person.Name); toldOn = Thread.CurrentThread; };
         person.Name = "Ada";
         person.Name = null;
         person.Name = null;
         person.Name = "Grace";
-        Assert.Equal(new[] { "Name=", "Name=Grace" }, told);
+        var worker = new Thread(() => person.Name = "Bo");
+        worker.Start();
+        worker.Join();
+        Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new System.Action(Dispatcher.ExitAllFrames));
+        Dispatcher.Run();
+        Assert.Equal(new[] { "Name=", "Name=Grace", "Name=Bo" }, told);
+        Assert.Equal(Thread.CurrentThread, toldOn);
     }
 }
